@@ -3,6 +3,8 @@ using UnityEngine;
 public partial class Bala : MonoBehaviour
 {
     public float speed = 10f;
+    private Rigidbody2D rb;
+    private Vector2 Dir;
 
     private void Start()
     {

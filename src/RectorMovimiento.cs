@@ -3,6 +3,12 @@ using UnityEngine.SceneManagement;
 
 public partial class RectorMovimiento : MonoBehaviour {
     public float JumpForce=400f;
+    public GameObject BulletPrefab;
+    private Rigidbody2D rb;
+    private Animator anim;
+    private float Horizontal;
+    private bool Grounded;
+    private float lastshoot;
 
     private bool sal=true;
 

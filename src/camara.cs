@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class camara : MonoBehaviour
 {
+    public GameObject Rector;
     private void Start()
     {
     
