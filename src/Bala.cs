@@ -28,7 +28,7 @@ public partial class Bala : MonoBehaviour
     }
 
     /// <summary>
-    /// Only objects carrying Masista take damage; the bullet itself is not destroyed here.
+    /// Only objects carrying Masista take damage; any hit destroys the bullet.
     /// </summary>
     private void OnCollisionEnter2D(Collision2D colision){
         var enemigo=colision.gameObject.GetComponent<Masista>();
@@ -36,5 +36,6 @@ public partial class Bala : MonoBehaviour
         {
             enemigo.Hit();
         }
+        DestriurBala();
     }
 }
