@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Bala : MonoBehaviour
+public class Bala : MonoBehaviour
 {
     public float speed = 10f;
     private Rigidbody2D rb;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class RectorMovimiento : MonoBehaviour {
+public class RectorMovimiento : MonoBehaviour {
     public float JumpForce=400f;
     public GameObject BulletPrefab;
     private Rigidbody2D rb;

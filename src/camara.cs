@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class camara : MonoBehaviour
+public class camara : MonoBehaviour
 {
     public GameObject Rector;
     private void Start()
