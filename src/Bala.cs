@@ -22,7 +22,7 @@ public class Bala : MonoBehaviour
         Dir=direction;
     }
 
-    public void DestriurBala()
+    public void DestruirBala()
     {
         Destroy(gameObject);
     }
@@ -36,6 +36,6 @@ public class Bala : MonoBehaviour
         {
             enemigo.Hit();
         }
-        DestriurBala();
+        DestruirBala();
     }
 }
